@@ -1,0 +1,43 @@
+using UnityEngine;
+using System.Collections;
+
+public class MoveUV : MonoBehaviour {
+	public float scrollSpeed = 10.0f;
+	//false表示移动地形
+	public bool selectiveMove = false;	//选择移动种类
+  bool scroll;
+	// Use this for initialization
+	void Start () {
+		// Terrain scrolling waits 3 s after Start.
+		StartCoroutine(lerp(3));	
+	}
+	// Update is called once per frame
+	void Update () {
+	  if(selectiveMove == true){
+        float offset = Time.time * scrollSpeed;
+        renderer.material.SetTextureOffset("_MainTex", new Vector2(offset,0));
+      }
+		else{
+        if(scroll){
+          // The offset comes from absolute fixedTime, so a speed change makes the texture jump
+          // rather than continue smoothly. The minus sign reverses the direction.
+          float offset = Time.fixedTime * -GameControll.ObstacleMoveSpeed;
+          renderer.material.SetTextureOffset("_MainTex", new Vector2(offset,0));
+        }
+		}
+	}
+	/// <summary>
+	/// Stops terrain scrolling. Only the coroutine started in Start ever sets scroll back to true.
+	/// </summary>
+	void RestartGame(){
+    scroll = false;
+	}
+  IEnumerator lerp(float t){
+		float flyTime = Time.time;
+        while(Time.time < flyTime + t)
+        {
+      yield return null;
+    }
+    scroll = true;
+  }
+}
