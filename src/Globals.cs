@@ -9,13 +9,28 @@ public enum GameState
 	WaitingToStart,
 	Fly,
 	Die,
-	Restart
+	Restart,
+	Ready,
+	Start,
+	Pause,
+	Over
 }
 
-public struct PositionEvent
+public class Globals
 {
+	public static bool blur;
+}
+
+public class PositionEvent
+{
+	public Vector3 position;
 	public float time;
 	public float y;
 	public int direction;
 	public float animPlaying;
+	public PositionEvent(Vector3 position, float time)
+	{
+		this.position = position;
+		this.time = time;
+	}
 }
