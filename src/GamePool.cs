@@ -20,6 +20,16 @@ public class GamePool : MonoBehaviour {
 	System.Collections.Generic.List<GameObjectPool> sceneItmesPrefabPool = new System.Collections.Generic.List<GameObjectPool>();
 
 	void Start () {
+		soulPrefabPool = new GameObjectPool(soulPrefab, 2, true);
+		foreach(GameObject prefab in sceneItmesPrefab){
+			sceneItmesPrefabPool.Add(new GameObjectPool(prefab, 2, true));
+		}
+	}
+	// Puts a spawned object under levelMoveObj at pos in its space, as a column is placed.
+	void Place(GameObject obj, Vector3 pos){
+		obj.transform.localScale = new Vector3(1f/levelMoveObj.localScale.x,1f/levelMoveObj.localScale.y,1/levelMoveObj.localScale.z);
+		obj.transform.parent = levelMoveObj;
+		obj.transform.localPosition = pos;
 	}
 	#region ScoreCheckCollider
 	public void InitializeScoreCheckCollider(Vector3 pos){
@@ -41,37 +51,40 @@ public class GamePool : MonoBehaviour {
 	#endregion
 	#region Larvae
 	/// <summary>
-	/// Larvae, scene items, levels and souls are requested through these methods. Their bodies are
-	/// empty, so those calls spawn or remove nothing.
+	/// Larvae, scene items, levels and souls are requested through these methods. Larvae come from
+	/// the pool of sceneItmesPrefab[0]; a column's obstacles come back here too and are only
+	/// deactivated, as that pool did not make them.
 	/// </summary>
 	public void InitializeLarvae(Vector3 pos){
-      
+      Place(sceneItmesPrefabPool[0].Spawn(),pos);
 	}
 	public void KillLarvae(GameObject obj){
-      
+      sceneItmesPrefabPool[0].Unspawn(obj);
 	}
 	#endregion
 	#region sceneItmes(attachment of levelitem)
 	public void InitSceneItmes(int id,Vector3 pos){
-		
+		Place(sceneItmesPrefabPool[id].Spawn(),pos);
 	}
 	
 	public void KillSceneItmes(int id,GameObject obj){
-		
+		sceneItmesPrefabPool[id].Unspawn(obj);
 	}
 	#endregion
 	#region LevelItem
 	public void InitializeLevel(System.Collections.Generic.List<Vector3> data){
-		
+		foreach(Vector3 pos in data){
+			InitializeScoreCheckCollider(pos);
+		}
 	}
 	#endregion
 	#region Soul
 	public void InitializeSoul(Vector3 pos){
-      
+      Place(soulPrefabPool.Spawn(),pos);
 	}
 
 	public void KillSoul(GameObject obj){
-      
+      soulPrefabPool.Unspawn(obj);
 	}
 	#endregion
 }

@@ -139,12 +139,13 @@ namespace UnityEngine {
       else r.resumeAt = r.body.Current is WaitForSeconds wait ? Time.time + wait.seconds : 0;
     }
 
-    // New overlaps of collider boxes call OnTriggerEnter(other) on both objects.
+    // New overlaps of collider boxes call OnTriggerEnter(other) on both objects, once their
+    // scripts have started.
     static void Contacts() {
       List<Collider> colliders = new List<Collider>();
       foreach (GameObject go in objects) {
         Collider c = go.GetComponent<Collider>();
-        if (c != null && Live(go)) colliders.Add(c);
+        if (c != null && Live(go) && go.components.TrueForAll(b => b is not MonoBehaviour || b.started)) colliders.Add(c);
       }
       HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
       for (int i = 0; i < colliders.Count; i++) {
