@@ -132,7 +132,9 @@ public class GameControll : MonoBehaviour {
         PlayerPrefs.SetFloat("RoleY",postionEventList[i].position.y);
         postionEventList.RemoveAt(i);
       }
-      i++;
+      else{
+        i++;
+      }
     }
     SetScore();
   }

@@ -12,9 +12,27 @@ public class Player : ButterflyBase {
 	public override void Born(){
 
 	}
+	/// <summary>
+	/// For maxRiseTime after a tap the butterfly climbs at the speed riseAnim gives for the time
+	/// since the tap, tilted by rotationAnim; then it drops.
+	/// </summary>
 	public override void Rise(){
+    float riseTime = Time.time - startRiseTime;
+    if(riseTime < maxRiseTime){
+      tr.position += new Vector3(0f,gameControll.riseAnim.Evaluate(riseTime)*Time.deltaTime,0f);
+      tr.localEulerAngles = new Vector3(0f,0f,gameControll.rotationAnim.Evaluate(riseTime));
+    }
+    else{
+      CurrentFlyState = FlyState.Drop;
+      startDropTime = Time.time;
+    }
 	}
+	/// <summary>
+	/// Falls by dropSpeed per second, so it holds at speed 0, and tilts down over maxDropTime.
+	/// </summary>
 	public override void Drop(){
+    tr.position += new Vector3(0f,-dropSpeed*Time.deltaTime,0f);
+    tr.localEulerAngles = Vector3.Lerp(new Vector3(0f,0f,0f),new Vector3(0f,0f,-gameControll.rotationAnim.Evaluate(0f)),(Time.time-startDropTime)/maxDropTime);
 	}
 	/// <summary>
 	/// Every tap restarts the rise timer and plays flySound at volume 0.34.
@@ -148,5 +166,6 @@ public class Player : ButterflyBase {
     }
 	#endregion
     private void PlaySound(AudioClip clip, float volume){
+      AudioSource.PlayClipAtPoint(clip,this.transform.position,volume);
     }
 }
