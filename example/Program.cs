@@ -7,7 +7,9 @@ using System.Globalization;
 using UnityEngine;
 
 public static class Program {
-  static readonly string[] Round = { "wait 1", "tap", "wait 0.5", "tap", "wait 0.5", "tap", "wait 0.5", "tap", "wait 3" };
+  // A round that takes a larva, passes a column and dies on the next column's fence.
+  static readonly string[] Round = { "wait 0.87", "tap", "wait 0.9", "tap", "wait 0.9", "tap", "wait 0.9", "tap", "wait 0.9", "tap",
+    "wait 0.9", "tap", "wait 0.9", "tap", "wait 0.9", "tap", "wait 2", "restart", "wait 1" };
   static Scene scene;
   static int frames;
 
@@ -26,7 +28,8 @@ public static class Program {
       else if (words[0] == "wait") {
         int count = (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) * 60);
         for (int i = 0; i < count; i++) Step(false);
-      } else Console.WriteLine("unknown command: " + command);
+      } else if (words[0] == "restart") NotificationCenter.DefaultCenter().PostNotification(null, "Restart");
+      else Console.WriteLine("unknown command: " + command);
     }
   }
 

@@ -29,7 +29,7 @@ public class Scene {
     scene.game.xinshou.AddComponent<CalibratedPosition>();
     scene.game.score_text = Make("Score").AddComponent<SpriteText>();
     scene.game.lervaCount_Text = Make("LarvaCount").AddComponent<SpriteText>();
-    scene.game.riseAnim = new AnimationCurve(new Keyframe(0, 1.6f), new Keyframe(0.5f, 0.4f));
+    scene.game.riseAnim = new AnimationCurve(new Keyframe(0, 1.2f), new Keyframe(0.5f, 0.2f));
     scene.game.rotationAnim = new AnimationCurve(new Keyframe(0, 25), new Keyframe(0.5f, 0));
 
     scene.level = Make("LevelMoveObj", null, 0.3f).transform;

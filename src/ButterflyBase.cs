@@ -36,6 +36,7 @@ public class ButterflyBase : MonoBehaviour {
     flySpeed = 0.01f;
 		invincibleTime = 5.3f;
     dropSpeed = 0.08f;
+		NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 		Init();
 	}
 	public virtual void InInvincibleState(){

@@ -13,6 +13,8 @@ public class DamageEffect : MonoBehaviour {
 		inColor = new Color(1,1,1,0);
 		// A negative value means no fade is running.
 		lastStartTime = -1;
+		NotificationCenter.DefaultCenter().AddObserver(this, "Damage");
+		NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 	}
 	
 	// Update is called once per frame

@@ -14,6 +14,9 @@ public class FadeOut : MonoBehaviour {
 	void Start () {
 		lastStartTime = -1;
 		state = 0;
+		NotificationCenter.DefaultCenter().AddObserver(this, "InImage");
+		NotificationCenter.DefaultCenter().AddObserver(this, "OutImage");
+		NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 	}
 	
 	// Update is called once per frame

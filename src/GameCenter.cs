@@ -14,6 +14,7 @@ public class GameCenter : MonoBehaviour {
 		// Authentication completes asynchronously; HandleAuthenticated only logs the outcome.
 		Social.localUser.Authenticate (HandleAuthenticated);
     ReportProgress("com.lordano.flagflythu.10",100);
+    NotificationCenter.DefaultCenter().AddObserver(this, "GameOver");
 	}
 	void HandleAuthenticated(bool success) {
 		Debug.Log ("*** HandleAuthenticated: success = " + success);

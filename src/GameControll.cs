@@ -50,10 +50,15 @@ public class GameControll : MonoBehaviour {
     phoneScreen_width = Screen.width;
     phoneScreen_width = Screen.width;
     phoneScreen_height = Screen.height;
+    NotificationCenter.DefaultCenter().AddObserver(this, "Restart");
 	}
 	void Update () {
 		levelData = GetComponent<LevelData>();
-    CurrentGameState = GameState.Start;
+    // A tap in Ready starts the round.
+    if(CurrentGameState == GameState.Ready && Input.GetMouseButtonUp(0)){
+      CurrentGameState = GameState.Start;
+      NotificationCenter.DefaultCenter().PostNotification(this, "StartGame");
+    }
     if(CurrentGameState == GameState.Start){
       if(lervaCount  == 0){
         xinshou.SetActive(true);
@@ -143,8 +148,17 @@ public class GameControll : MonoBehaviour {
     if(score_text != null){
       score_text.Text = score.ToString();
     }
+    if(score > bestScore){
+      bestScore = score;
+    }
+    gameOverUI_score_text.Text = score.ToString();
+    bestScore_text.Text = bestScore.ToString();
   }
+  // The round's score and larvae are cleared here: the statics outlive the round.
   void Restart(){
     CurrentGameState = GameState.Ready;
+    score = 0;
+    lervaCount = 0;
+    NotificationCenter.DefaultCenter().PostNotification(this, "RestartGame");
   }
 }

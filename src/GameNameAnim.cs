@@ -7,7 +7,8 @@ public class GameNameAnim : MonoBehaviour {
   public GameObject hand;
 	// Use this for initialization
 	void Start () {
-		
+		NotificationCenter.DefaultCenter().AddObserver(this, "StartGame");
+		NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 	}
 	void RestartGame(){
 		mySprite.renderer.enabled = true;

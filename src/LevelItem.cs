@@ -10,6 +10,7 @@ public class LevelItem : MonoBehaviour {
 	void Start () {
 		gamePool = GameObject.Find("GamePool").GetComponent<GamePool>();
     tr = this.gameObject.transform;
+    NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 	}
 	void LateUpdate(){
 	}

@@ -10,6 +10,7 @@ public class MoveUV : MonoBehaviour {
 	void Start () {
 		// Terrain scrolling waits 3 s after Start.
 		StartCoroutine(lerp(3));	
+		NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 	}
 	// Update is called once per frame
 	void Update () {

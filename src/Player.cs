@@ -76,6 +76,8 @@ public class Player : ButterflyBase {
     // Sets the global game state to Over and halts the obstacles.
     GameControll.CurrentGameState = GameState.Over;
     GameControll.ObstacleMoveSpeed = 0f;
+    NotificationCenter.DefaultCenter().PostNotification(this, "GameOver");
+    NotificationCenter.DefaultCenter().PostNotification(this, "Damage");
     CurrentFlyState = FlyState.Die;
     mySprite.Play("hit");
 		Instantiate(dieSubstitute.gameObject,this.gameObject.transform.position,Quaternion.identity);

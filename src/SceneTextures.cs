@@ -4,6 +4,9 @@ using System.Collections;
 public class SceneTextures : MonoBehaviour {
   public Texture[] bumpMap;
   int id = 1;
+	void Start(){
+		NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
+	}
 	void RestartGame(){
     StartCoroutine(lerp(3));
 	}

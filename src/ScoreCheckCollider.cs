@@ -7,6 +7,7 @@ public class ScoreCheckCollider : MonoBehaviour {
 	void Start () {
 		gamePool = GameObject.Find("GamePool").GetComponent<GamePool>();
 		tr = this.transform;
+		NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 	}
 	
 	// Update is called once per frame

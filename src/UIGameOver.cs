@@ -10,7 +10,8 @@ public class UIGameOver : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		NotificationCenter.DefaultCenter().AddObserver(this, "GameOver");
+		NotificationCenter.DefaultCenter().AddObserver(this, "Restart");
 	}
 	
 	private void GameOver(){

@@ -9,16 +9,21 @@ public class FlightTests {
   }
 
   [Fact]
-  public void TapClimbsThenFalls() {
+  public void TapClimbsThenFallsAndAtSpeedZeroHolds() {
     Scene scene = Scene.Build();
     Host.Frame();
     Host.Frame(true);
     float start = Y(scene);
     Wait(0.45f);
     float top = Y(scene);
-    Assert.True(top > start + 0.3f);
+    Assert.True(top > start + 0.2f);
     Wait(0.3f);
     Assert.True(Y(scene) < top);
+    GameControll.CurrentGameState = GameState.Over;
+    GameControll.ObstacleMoveSpeed = 0;
+    float held = Y(scene);
+    Wait(1);
+    Assert.Equal(held, Y(scene));
   }
 
   [Fact]
