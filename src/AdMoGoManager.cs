@@ -203,6 +203,14 @@ public class AdMoGoManager : MonoBehaviour {
 		}
 	}
 	
+	public void adsMoGoDidDismissInterstitialAdModal()
+	{
+		if(adsMoGoDidDismissInterstitialAdModalEvent!=null)
+		{
+			adsMoGoDidDismissInterstitialAdModalEvent();
+		}
+	}
+	
 	public void adsMoGoInterstitialAdClosed()
 	{
 		if(adsMoGoInterstitialAdClosedEvent!=null)

@@ -11,5 +11,6 @@ public class BgEffect : MonoBehaviour {
 		}
 	}
 	void OnWillRenderObject(){
+		glowColor = this.gameObject.renderer.material.GetColor("_GlowColor");
 	}
 }

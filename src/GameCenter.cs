@@ -125,7 +125,8 @@ public class GameCenter : MonoBehaviour {
     Debug.Log("*** ShowLeaderboard");
     Social.ShowLeaderboardUI ();
   }
-  public void GetUserLoadScores(){
+  public void GetUserLoadScores(string leaderboardId){
+    Social.LoadScores(leaderboardId, HandleScoresLoaded);
   }
 
   /// <summary>

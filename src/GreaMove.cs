@@ -23,8 +23,12 @@ public class GreaMove : MonoBehaviour {
 	}
   // Update is called once per frame
 	void Update () {
-		// Fires once, when x passes RoleX minus animTriggerDistance.
+		// Fires once, when x passes RoleX minus animTriggerDistance; from then on it moves every frame.
 		if(!animTrigger && tr.gameObject.transform.position.x>PlayerPrefs.GetFloat("RoleX")-animTriggerDistance){
+      lastPlayAnimTime = Time.time;
+      animTrigger = true;
+		}
+		if(animTrigger){
       switch(myType){
         case objType.upper:
           Upper();
@@ -33,7 +37,6 @@ public class GreaMove : MonoBehaviour {
           Bottom();
           break;
       }
-      animTrigger = true;
 		}
 	}
 	//Lerp the height by AnimationCurve

@@ -18,5 +18,6 @@ public class SceneTextures : MonoBehaviour {
       }
       // After 3 s, advances id and wraps to 0 after the last texture.
       id = (id == bumpMap.Length-1)?0:id+1;
+      renderer.material.SetTexture("_BumpMap",bumpMap[id]);
     }
 }

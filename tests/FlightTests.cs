@@ -4,25 +4,21 @@ using Xunit;
 public class FlightTests {
   static float Y(Scene scene) { return scene.player.transform.position.y; }
 
-  static void Wait(float seconds) {
-    for (float end = Time.time + seconds; Time.time < end; ) Host.Frame();
-  }
-
   [Fact]
   public void TapClimbsThenFallsAndAtSpeedZeroHolds() {
     Scene scene = Scene.Build();
     Host.Frame();
     Host.Frame(true);
     float start = Y(scene);
-    Wait(0.45f);
+    Play.Wait(0.45f);
     float top = Y(scene);
     Assert.True(top > start + 0.2f);
-    Wait(0.3f);
+    Play.Wait(0.3f);
     Assert.True(Y(scene) < top);
     GameControll.CurrentGameState = GameState.Over;
     GameControll.ObstacleMoveSpeed = 0;
     float held = Y(scene);
-    Wait(1);
+    Play.Wait(1);
     Assert.Equal(held, Y(scene));
   }
 
@@ -45,14 +41,12 @@ public class FlightTests {
     Host.Frame();
   }
 
-  static Transform Spawned(Scene scene) { return scene.level.GetChild(scene.level.childCount - 1); }
-
   [Fact]
   public void ContactsWithLarvaColumnSoulAndEnemy() {
     Scene scene = Scene.Build();
     Host.Frame();
     scene.pool.InitializeLarvae(new Vector3(-100, 400, 0));
-    Transform larva = Spawned(scene);
+    Transform larva = Play.Spawned(scene);
     Host.Frame();
     Touch(scene, larva);
     Assert.Equal(0, GameControll.lervaCount);
@@ -62,7 +56,7 @@ public class FlightTests {
     Assert.False(larva.gameObject.activeSelf);
 
     scene.pool.InitializeScoreCheckCollider(new Vector3(-100, 600, 0));
-    Transform column = Spawned(scene);
+    Transform column = Play.Spawned(scene);
     Host.Frame();
     scene.player.transform.position = column.position + new Vector3(0, 0.1f, 0);
     Host.Frame();
@@ -71,20 +65,20 @@ public class FlightTests {
     Assert.True(column == null);
 
     scene.pool.InitializeSoul(new Vector3(-100, 800, 0));
-    Transform soul = Spawned(scene);
+    Transform soul = Play.Spawned(scene);
     scene.pool.InitSceneItmes(2, new Vector3(-100, 1000, 0));
-    Transform sickle = Spawned(scene);
+    Transform sickle = Play.Spawned(scene);
     Host.Frame();
     Vector3 soulAt = soul.position;
     Touch(scene, soul);
     float soulTime = Time.time;
-    Wait(0.4f);
+    Play.Wait(0.4f);
     Assert.NotEqual(soulAt.x, PlayerPrefs.GetFloat("RoleX"));
-    Wait(0.1f);
+    Play.Wait(0.1f);
     Assert.Equal(soulAt.x, PlayerPrefs.GetFloat("RoleX"));
     Touch(scene, sickle);
     Assert.Null(GameObject.Find("ButterflyMin"));
-    Wait(soulTime + 5.3f - Time.time);
+    Play.Wait(soulTime + 5.3f - Time.time);
     Touch(scene, sickle);
     Assert.Equal("overMin", GameObject.Find("ButterflyMin").GetComponent<PackedSprite>().playing);
   }

@@ -11,10 +11,6 @@ public class PoolTests {
     return Children(scene, name).Single(g => g.activeSelf && g.transform.localPosition.x == x);
   }
 
-  static void Wait(float seconds) {
-    for (float end = Time.time + seconds; Time.time < end; ) Host.Frame();
-  }
-
   [Fact]
   public void FirstChunkPlacesItsColumnsAndTheNextComesFifteenSecondsLater() {
     Scene scene = Scene.Build();
@@ -23,9 +19,9 @@ public class PoolTests {
     Host.Frame();
     Assert.Equal(6, Children(scene, "ScoreCheckColumn").Length);
     Assert.Equal(new Vector3(0.3f + Scene.LevelScale * 4, 0, 0).x, Children(scene, "ScoreCheckColumn")[1].transform.position.x, 1);
-    Wait(14.8f);
+    Play.Wait(14.8f);
     Assert.Equal(6, Children(scene, "ScoreCheckColumn").Length);
-    Wait(0.3f);
+    Play.Wait(0.3f);
     Assert.Equal(12, Children(scene, "ScoreCheckColumn").Length);
   }
 

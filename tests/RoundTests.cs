@@ -1,13 +1,7 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 public class RoundTests {
-  static void Wait(float seconds) {
-    for (float end = Time.time + seconds; Time.time < end; ) Host.Frame();
-  }
-
   [Fact]
   public void TapStartsTheRoundDeathEndsItAndRestartReadiesTheNext() {
     Scene scene = Scene.Build();
@@ -22,29 +16,22 @@ public class RoundTests {
     GameControll.score = 60;
     GameControll.lervaCount = 5;
     scene.pool.InitSceneItmes(2, new Vector3(-100, 1000, 0));
-    Transform sickle = scene.level.GetChild(scene.level.childCount - 1);
+    Transform sickle = Play.Spawned(scene);
     Host.Frame();
-    StringWriter log = new StringWriter();
-    TextWriter console = Console.Out;
-    Console.SetOut(log);
-    try {
-      scene.player.transform.position = sickle.position;
-      Host.Frame();
-    } finally {
-      Console.SetOut(console);
-    }
+    scene.player.transform.position = sickle.position;
+    string log = Play.Logged(() => Host.Frame());
     Assert.Equal(GameState.Over, GameControll.CurrentGameState);
-    Assert.Contains("flagflythu.20,", log.ToString());
-    Assert.Contains("flagflythu.60,", log.ToString());
-    Assert.DoesNotContain("flagflythu.30,", log.ToString());
+    Assert.Contains("flagflythu.20,", log);
+    Assert.Contains("flagflythu.60,", log);
+    Assert.DoesNotContain("flagflythu.30,", log);
     Assert.Equal("60", scene.game.gameOverUI_score_text.Text);
     Assert.Equal("60", scene.game.bestScore_text.Text);
-    Wait(0.4f);
+    Play.Wait(0.4f);
     Assert.False(Globals.blur);
-    Wait(0.2f);
+    Play.Wait(0.2f);
     Assert.True(Globals.blur);
     Assert.False(scene.gameOver.myPanel.gameObject.activeSelf);
-    Wait(0.5f);
+    Play.Wait(0.5f);
     Assert.True(scene.gameOver.myPanel.gameObject.activeSelf && scene.gameOver.gearPanel.gameObject.activeSelf);
     Assert.Equal(0, GameControll.ObstacleMoveSpeed);
     Assert.NotNull(GameObject.Find("ButterflyMin"));
