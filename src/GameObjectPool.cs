@@ -46,7 +46,7 @@ public class GameObjectPool : MonoBehaviour {
 	public void Unspawn(GameObject obj)
 	{
 		SetActives(obj, false);
-		if(all.Contains(obj) && !available.Contains(obj)){
+		if(all.Contains(obj)){
 			available.Push(obj);
 		}
 	}

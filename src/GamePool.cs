@@ -25,7 +25,8 @@ public class GamePool : MonoBehaviour {
 			sceneItmesPrefabPool.Add(new GameObjectPool(prefab, 2, true));
 		}
 	}
-	// Puts a spawned object under levelMoveObj at pos in its space, as a column is placed.
+	// Puts an object under levelMoveObj at pos in its space. Parenting comes first, so the
+	// localPosition is in levelMoveObj space.
 	void Place(GameObject obj, Vector3 pos){
 		obj.transform.localScale = new Vector3(1f/levelMoveObj.localScale.x,1f/levelMoveObj.localScale.y,1/levelMoveObj.localScale.z);
 		obj.transform.parent = levelMoveObj;
@@ -37,11 +38,8 @@ public class GamePool : MonoBehaviour {
     obj.transform.position = pos;
 		GameObject _obj;
 		_obj = Instantiate(obj) as GameObject;
-		_obj.transform.localScale = new Vector3(1f/levelMoveObj.localScale.x,1f/levelMoveObj.localScale.y,1/levelMoveObj.localScale.z);
-		// Parenting comes first, so the next localPosition is in levelMoveObj space. The collider
-		// ends at the prefab's stored position, pos, relative to levelMoveObj.
-		_obj.transform.parent = levelMoveObj;
-    _obj.transform.localPosition = scoreCheckColliderPrefab.transform.localPosition;
+		// The collider ends at the prefab's stored position, pos, relative to levelMoveObj.
+		Place(_obj,scoreCheckColliderPrefab.transform.localPosition);
 	}
 	
 	public void KillScoreCheckCollider(GameObject obj){
