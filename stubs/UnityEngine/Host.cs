@@ -30,7 +30,7 @@ namespace UnityEngine {
     // Unloads the scene, as a new start of the player would, and sets the clock and settings back.
     public static void Reset() {
       foreach (GameObject go in objects.ToArray()) {
-        if (Live(go)) Activate(go, false);
+        if (Live(go) && go.transform.parent == null) Activate(go, false);
         go.destroyed = true;
       }
       objects.Clear();
