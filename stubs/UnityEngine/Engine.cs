@@ -122,7 +122,6 @@ namespace UnityEngine {
   }
 
   public class TextAsset : Object {
-    public string text;
   }
 
   public class AudioSource : Behaviour {

@@ -22,8 +22,8 @@ namespace UnityEngine {
     }
 
     // Marks an object as a prefab: it is not in the scene and is only a source for Instantiate.
-    public static T Prefab<T>(T root) where T : Object {
-      (root is GameObject go ? go : ((Component)(Object)root).gameObject).asset = true;
+    public static GameObject Prefab(GameObject root) {
+      root.asset = true;
       return root;
     }
 

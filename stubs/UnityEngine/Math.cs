@@ -11,7 +11,6 @@ namespace UnityEngine {
       t = Mathf.Clamp(t, 0, 1);
       return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
     }
-    public override string ToString() { return "(" + x.ToString("F2") + ", " + y.ToString("F2") + ", " + z.ToString("F2") + ")"; }
   }
 
   public struct Vector2 {

@@ -85,7 +85,6 @@ namespace UnityEngine {
     public Transform transform { get { return gameObject.transform; } }
     public Renderer renderer { get { return GetComponent<Renderer>(); } }
     public Animation animation { get { return GetComponent<Animation>(); } }
-    public string tag { get { return gameObject.tag; } }
     public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
     public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
     internal virtual Component Copy() { return (Component)MemberwiseClone(); }
