@@ -106,8 +106,9 @@ public class Scene {
     column.tag = "ScoreCheck";
     column.AddComponent<Collider>().size = new Vector3(0.02f, 100, 10);
     column.AddComponent<ScoreCheckCollider>();
-    Item("Fence", column.transform, 0, -0.45f, "OldEnemy").AddComponent<ActivityFence>();
-    column.transform.GetChild(0).gameObject.AddComponent<Animation>();
+    GameObject fence = Item("Fence", column.transform, 0, -0.45f, "OldEnemy");
+    fence.AddComponent<ActivityFence>();
+    fence.AddComponent<Animation>();
     GameObject upper = Item("Upper", column.transform, 0, 0.9f, "OldEnemy");
     GreaMove move = upper.AddComponent<GreaMove>();
     move.anim = new AnimationCurve(new Keyframe(0, 0.4f), new Keyframe(1, 0.9f));

@@ -93,7 +93,7 @@ namespace UnityEngine {
       get {
         foreach (GameObject go in Host.objects) {
           Camera c = go.GetComponent<Camera>();
-          if (c != null && go.activeInHierarchy && !go.isAsset) return c;
+          if (c != null && Host.Live(go)) return c;
         }
         return null;
       }

@@ -80,7 +80,8 @@ namespace UnityEngine {
       released[0] = false;
     }
 
-    static bool Live(GameObject go) { return go.activeInHierarchy && !go.isAsset; }
+    // In the scene and active: what the loop, Find and Camera.main see.
+    internal static bool Live(GameObject go) { return go.activeInHierarchy && !go.isAsset; }
 
     static List<MonoBehaviour> Behaviours() {
       List<MonoBehaviour> live = new List<MonoBehaviour>();
@@ -95,7 +96,7 @@ namespace UnityEngine {
 
     static void Send(string message) {
       foreach (MonoBehaviour b in Behaviours()) {
-        if (b.started && b.enabled && !b.dead && Live(b.gameObject)) Call(b, message);
+        if (b.started && b.enabled && Live(b.gameObject)) Call(b, message);
       }
     }
 

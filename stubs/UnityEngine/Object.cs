@@ -72,7 +72,7 @@ namespace UnityEngine {
     }
     public static GameObject Find(string name) {
       foreach (GameObject go in Host.objects) {
-        if (go.name == name && go.activeInHierarchy && !go.isAsset) return go;
+        if (go.name == name && Host.Live(go)) return go;
       }
       return null;
     }
