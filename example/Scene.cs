@@ -10,7 +10,7 @@ public class Scene {
   public Transform level;
   public UIGameOver gameOver;
 
-  // levelMoveObj's scale: a column spacing of 4 is 0.2 units, about 3 s at the starting speed.
+  // levelMoveObj's scale: a column spacing of 3 is 0.15 units, about 3 s at the starting speed.
   public const float LevelScale = 0.05f;
 
   public static Scene Build() {

@@ -39,8 +39,8 @@ public class FadeOut : MonoBehaviour {
 			  _myTexture.color = Color.Lerp(new Color(0.1f,0.1f,0.1f,1),new Color(1,1,1,0),(Time.time-lastStartTime)/fadeTime);
 			  
 			  if(state == 0 && lastStartTime+fadeTime<Time.time){
-			    lastStartTime = -1;
 				OutImage();
+			    lastStartTime = -1;
 			    _myTexture.enabled = false; 
 			  }
 			}

@@ -22,6 +22,10 @@ public class Flowering : MonoBehaviour {
 			mySprite.Play("empty-main");
 			lastPlayAnim = false;
 		}
+		// Once the played animation has left frame 0, its return there brings the idle clip back.
+		else if(0 != mySprite.GetCurrentFrame()){
+			lastPlayAnim = false;
+		}
 	}
 	void OnTriggerEnter(Collider other){
 		// Only a flower resting at frame 0 reacts, so contacts during its animation neither

@@ -13,7 +13,9 @@ public class GameCenter : MonoBehaviour {
 	void Start () {
 		// Authentication completes asynchronously; HandleAuthenticated only logs the outcome.
 		Social.localUser.Authenticate (HandleAuthenticated);
-    ReportProgress("com.lordano.flagflythu.10",100);
+    if(GameControll.score >= 20){
+      ReportProgress("com.lordano.flagflythu.10",100);
+    }
     NotificationCenter.DefaultCenter().AddObserver(this, "GameOver");
 	}
 	void HandleAuthenticated(bool success) {

@@ -35,11 +35,10 @@ public class GamePool : MonoBehaviour {
 	#region ScoreCheckCollider
 	public void InitializeScoreCheckCollider(Vector3 pos){
     GameObject obj = scoreCheckColliderPrefab;
-    obj.transform.position = pos;
 		GameObject _obj;
 		_obj = Instantiate(obj) as GameObject;
-		// The collider ends at the prefab's stored position, pos, relative to levelMoveObj.
-		Place(_obj,scoreCheckColliderPrefab.transform.localPosition);
+		// The collider ends at pos relative to levelMoveObj; the prefab itself stays as it is.
+		Place(_obj,pos);
 	}
 	
 	public void KillScoreCheckCollider(GameObject obj){

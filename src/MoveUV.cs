@@ -6,6 +6,7 @@ public class MoveUV : MonoBehaviour {
 	//false表示移动地形
 	public bool selectiveMove = false;	//选择移动种类
   bool scroll;
+  float terrainOffset;
 	// Use this for initialization
 	void Start () {
 		// Terrain scrolling waits 3 s after Start.
@@ -20,10 +21,10 @@ public class MoveUV : MonoBehaviour {
       }
 		else{
         if(scroll){
-          // The offset comes from absolute fixedTime, so a speed change makes the texture jump
-          // rather than continue smoothly. The minus sign reverses the direction.
-          float offset = Time.fixedTime * -GameControll.ObstacleMoveSpeed;
-          renderer.material.SetTextureOffset("_MainTex", new Vector2(offset,0));
+          // The offset moves on from where it is at the current speed, so a speed change never
+          // makes the texture jump. The minus sign reverses the direction.
+          terrainOffset += Time.deltaTime * -GameControll.ObstacleMoveSpeed;
+          renderer.material.SetTextureOffset("_MainTex", new Vector2(terrainOffset,0));
         }
 		}
 	}

@@ -15,13 +15,12 @@ public class RandomLevel : MonoBehaviour {
     // Screen.height/55 is integer division before conversion, e.g. 960 gives 17.
     maxHeight = Screen.height/55;
     minHeight = -Screen.height/55;
-    // The division is already integer, so CeilToInt changes nothing: width 640 gives 6.
-    col = Mathf.CeilToInt(Screen.width/100);
+    // Rounds up, so the columns cover the width: 640 gives 7.
+    col = Mathf.CeilToInt(Screen.width/100f);
     curveMaxHeight = Screen.height/111;
     curveMinHeight = Screen.height/130;
-    // Screen.height/1000 is integer. Below 1000 it is 0, and 3 + 0.96×5 = 7.8 clamps to 4. At 1136
-    // it is 1, giving 3.2.
-    spacing_x = Mathf.Clamp(3f + Mathf.Abs(Screen.height/1000 - 0.96f)*5,3f,4f);
+    // 3 at a height of 960, growing by 0.5 for every 100 pixels away from it, up to 4: 1136 gives 3.88.
+    spacing_x = Mathf.Clamp(3f + Mathf.Abs(Screen.height/1000f - 0.96f)*5,3f,4f);
 	}
   public float XSpacing{
     get{ return spacing_x; }

@@ -23,8 +23,8 @@ public class Sickle : MonoBehaviour {
 			animTrigger = true;
 		}
 		if(animTrigger){
-			// The z angle is the curve value squared × 360, e.g. a curve value of 0.5 gives 90°.
-			tr.localEulerAngles = rotationAnim.Evaluate(Time.time-startAnimTime)*new Vector3(0,0,rotationAnim.Evaluate(Time.time-startAnimTime)*360);
+			// The z angle is the curve value × 360, e.g. a curve value of 0.5 gives 180°.
+			tr.localEulerAngles = new Vector3(0,0,rotationAnim.Evaluate(Time.time-startAnimTime)*360);
 		}
 	}
 }

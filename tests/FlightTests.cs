@@ -61,7 +61,7 @@ public class FlightTests {
     scene.player.transform.position = column.position + new Vector3(0, 0.1f, 0);
     Host.Frame();
     Assert.Equal(1, GameControll.score);
-    Assert.Equal(60 + 4f / 13, GameControll.sceneLength, 4);
+    Assert.Equal(45 + 3f / 13, GameControll.sceneLength, 4);
     Assert.True(column == null);
 
     scene.pool.InitializeSoul(new Vector3(-100, 800, 0));

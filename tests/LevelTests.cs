@@ -9,8 +9,8 @@ public class LevelTests {
   public void GameControllStartsFromRandomLevelsSpacing() {
     Scene.Build();
     Host.Frame();
-    Assert.Equal(4f, GameControll.XSpacing);
-    Assert.Equal(60f, GameControll.sceneLength);
+    Assert.Equal(3f, GameControll.XSpacing);
+    Assert.Equal(45f, GameControll.sceneLength);
   }
 
   [Fact]
@@ -20,9 +20,9 @@ public class LevelTests {
     RandomLevel level = scene.game.GetComponent<RandomLevel>();
     for (int type = 0; type < 5; type++) {
       var columns = level.CreatLevel(type);
-      Assert.Equal(6, columns.Count);
+      Assert.Equal(7, columns.Count);
       for (int i = 0; i < columns.Count; i++) {
-        Assert.Equal(i * 4f, columns[i].x);
+        Assert.Equal(i * 3f, columns[i].x);
         Assert.InRange(columns[i].y, -17f, 17f);
       }
     }

@@ -17,12 +17,12 @@ public class PoolTests {
     scene.player.transform.localPosition = new Vector3(-50, 0, 0);
     Host.Frame(true);
     Host.Frame();
-    Assert.Equal(6, Children(scene, "ScoreCheckColumn").Length);
-    Assert.Equal(new Vector3(0.3f + Scene.LevelScale * 4, 0, 0).x, Children(scene, "ScoreCheckColumn")[1].transform.position.x, 1);
+    Assert.Equal(7, Children(scene, "ScoreCheckColumn").Length);
+    Assert.Equal(new Vector3(0.3f + Scene.LevelScale * 3, 0, 0).x, Children(scene, "ScoreCheckColumn")[1].transform.position.x, 2);
     Play.Wait(14.8f);
-    Assert.Equal(6, Children(scene, "ScoreCheckColumn").Length);
+    Assert.Equal(7, Children(scene, "ScoreCheckColumn").Length);
     Play.Wait(0.3f);
-    Assert.Equal(12, Children(scene, "ScoreCheckColumn").Length);
+    Assert.Equal(14, Children(scene, "ScoreCheckColumn").Length);
   }
 
   [Fact]

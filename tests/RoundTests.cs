@@ -5,7 +5,7 @@ public class RoundTests {
   [Fact]
   public void TapStartsTheRoundDeathEndsItAndRestartReadiesTheNext() {
     Scene scene = Scene.Build();
-    Host.Frame();
+    Assert.DoesNotContain("flagflythu.10,", Play.Logged(() => Host.Frame()));
     Renderer title = GameObject.Find("GameName").renderer;
     Assert.Equal(GameState.Ready, GameControll.CurrentGameState);
     Host.Frame(true);

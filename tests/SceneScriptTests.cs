@@ -103,6 +103,8 @@ public class SceneScriptTests {
     Assert.InRange(fade.color.a, 0.45f, 0.55f);
     Play.Wait(0.9f);
     Assert.InRange(fade.color.a, 0f, 0.1f);
+    Play.Wait(2.5f);
+    Assert.False(fade.enabled);
   }
 
   [Fact]
