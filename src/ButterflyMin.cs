@@ -42,9 +42,9 @@ public class ButterflyMin : ButterflyBase {
 	/// <summary>
 	/// Only waits t seconds; it moves nothing.
 	/// </summary>
-	IEnumerator LerpPos(float t){
-		float flyTime = Time.time;
-        while(Time.time < flyTime + t)
+	IEnumerator Wait(float t){
+		float startTime = Time.time;
+        while(Time.time < startTime + t)
         {
       yield return null;
     }

@@ -20,11 +20,11 @@ public class GameNameAnim : MonoBehaviour {
     hand.transform.localPosition = new Vector3(0,500,0);
   }
   IEnumerator lerpHand(float t){
-    float d = Time.time;
-    while(Time.time < d +t){
+    float startTime = Time.time;
+    while(Time.time < startTime +t){
       // PingPong over t/2 goes 0→1→0 for t = 2, so the hand sweeps to (168, 0) and back.
       // Afterwards it is parked at y 500.
-      hand.transform.localPosition = Vector3.Lerp(new Vector3(0f,500f,-167f),new Vector3(168f,0f,-167f),Mathf.PingPong(Time.time - d,t/2));
+      hand.transform.localPosition = Vector3.Lerp(new Vector3(0f,500f,-167f),new Vector3(168f,0f,-167f),Mathf.PingPong(Time.time - startTime,t/2));
       yield return null;
     }
     hand.transform.localPosition = new Vector3(0,500,0);

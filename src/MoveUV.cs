@@ -10,7 +10,7 @@ public class MoveUV : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Terrain scrolling waits 3 s after Start.
-		StartCoroutine(lerp(3));	
+		StartCoroutine(delayedScroll(3));	
 		NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 	}
 	// Update is called once per frame
@@ -34,9 +34,9 @@ public class MoveUV : MonoBehaviour {
 	void RestartGame(){
     scroll = false;
 	}
-  IEnumerator lerp(float t){
-		float flyTime = Time.time;
-        while(Time.time < flyTime + t)
+  IEnumerator delayedScroll(float t){
+		float startTime = Time.time;
+        while(Time.time < startTime + t)
         {
       yield return null;
     }

@@ -8,11 +8,11 @@ public class SceneTextures : MonoBehaviour {
 		NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 	}
 	void RestartGame(){
-    StartCoroutine(lerp(3));
+    StartCoroutine(delayedNextTexture(3));
 	}
-  IEnumerator lerp(float t){
-	  float flyTime = Time.time;
-      while(Time.time < flyTime + t)
+  IEnumerator delayedNextTexture(float t){
+	  float startTime = Time.time;
+      while(Time.time < startTime + t)
       {
         yield return null;
       }

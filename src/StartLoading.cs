@@ -9,9 +9,9 @@ public class StartLoading : MonoBehaviour {
 	/// <summary>
 	/// Only waits t seconds; Start never runs it.
 	/// </summary>
-	IEnumerator lerp(float t){
-		float flyTime = Time.time;
-        while(Time.time < flyTime + t)
+	IEnumerator wait(float t){
+		float startTime = Time.time;
+        while(Time.time < startTime + t)
         {
       yield return null;
 		}
