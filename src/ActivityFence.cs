@@ -28,8 +28,8 @@ public class ActivityFence : MonoBehaviour {
 	void Update () {
 		// Plays once, when the fence's x exceeds RoleX minus 6.5. RoleX is the delayed player
 		// position that GameControll stores in PlayerPrefs.
-		if (tr.gameObject.GetComponent<PackedSprite>()!=null&&!animTrigger &&tr.gameObject.transform.position.x>PlayerPrefs.GetFloat("RoleX")-animTriggerDistance){
-			tr.gameObject.GetComponent<PackedSprite>().animation.Play();
+		if (tr.GetComponent<PackedSprite>()!=null&&!animTrigger &&tr.position.x>PlayerPrefs.GetFloat("RoleX")-animTriggerDistance){
+			tr.GetComponent<PackedSprite>().animation.Play();
 			animTrigger = true;
 		}
 	}

@@ -34,7 +34,7 @@ public class Flowering : MonoBehaviour {
 			mySprite.Play();
 			lastPlayAnim = true;
 			var effect = Instantiate(effectPrefab) as Transform;
-			effect.transform.parent = transform;
+			effect.parent = transform;
       // The effect sits at the flower's centre, 2 units nearer on z.
       effect.localPosition = new Vector3(0f,0f,-2f);
 		}

@@ -48,7 +48,6 @@ public class GameControll : MonoBehaviour {
     XSpacing = randomLevel.XSpacing;
 
     phoneScreen_width = Screen.width;
-    phoneScreen_width = Screen.width;
     phoneScreen_height = Screen.height;
     NotificationCenter.DefaultCenter().AddObserver(this, "Restart");
 	}

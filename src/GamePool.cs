@@ -34,11 +34,8 @@ public class GamePool : MonoBehaviour {
 	}
 	#region ScoreCheckCollider
 	public void InitializeScoreCheckCollider(Vector3 pos){
-    GameObject obj = scoreCheckColliderPrefab;
-		GameObject _obj;
-		_obj = Instantiate(obj) as GameObject;
 		// The collider ends at pos relative to levelMoveObj; the prefab itself stays as it is.
-		Place(_obj,pos);
+		Place(Instantiate(scoreCheckColliderPrefab) as GameObject,pos);
 	}
 	
 	public void KillScoreCheckCollider(GameObject obj){

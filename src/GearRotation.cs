@@ -24,7 +24,7 @@ public class GearRotation : MonoBehaviour {
 		tr.localEulerAngles += new Vector3(0,0,speed/200);
 		// Sums its own local x with its great-grandparent's, so the object must sit at least three
 		// levels deep.
-		if(!animTrigger && tr.gameObject.transform.localPosition.x+transform.parent.parent.transform.parent.localPosition.x>PlayerPrefs.GetFloat("RoleX") - animTriggerDistance){
+		if(!animTrigger && tr.localPosition.x+tr.parent.parent.parent.localPosition.x>PlayerPrefs.GetFloat("RoleX") - animTriggerDistance){
 			animTrigger = true;
 		}
 	}

@@ -24,7 +24,7 @@ public class GreaMove : MonoBehaviour {
   // Update is called once per frame
 	void Update () {
 		// Fires once, when x passes RoleX minus animTriggerDistance; from then on it moves every frame.
-		if(!animTrigger && tr.gameObject.transform.position.x>PlayerPrefs.GetFloat("RoleX")-animTriggerDistance){
+		if(!animTrigger && tr.position.x>PlayerPrefs.GetFloat("RoleX")-animTriggerDistance){
       lastPlayAnimTime = Time.time;
       animTrigger = true;
 		}

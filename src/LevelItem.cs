@@ -9,7 +9,7 @@ public class LevelItem : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		gamePool = GameObject.Find("GamePool").GetComponent<GamePool>();
-    tr = this.gameObject.transform;
+    tr = this.transform;
     NotificationCenter.DefaultCenter().AddObserver(this, "RestartGame");
 	}
 	void LateUpdate(){
